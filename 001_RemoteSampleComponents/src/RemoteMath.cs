@@ -8,6 +8,8 @@ namespace RemoteSample.Components
 
     public partial class RemoteMath : System.MarshalByRefObject, IRemoteMath
     {
+        private int callCounter;
+
         public RemoteMath() => callCounter = 0;
 
         public int Sum(params int[] a)

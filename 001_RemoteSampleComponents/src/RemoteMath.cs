@@ -6,7 +6,7 @@ namespace RemoteSample.Components
         int CallCounter { get; }
     }
 
-    public partial class RemoteMath : System.MarshalByRefObject, IRemoteMath
+    public class RemoteMath : System.MarshalByRefObject, IRemoteMath
     {
         private int callCounter;
 
